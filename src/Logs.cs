@@ -30,7 +30,7 @@ namespace HisSITest
             sb.AppendLine("【日志内容】");
             // Trailing newlines are trimmed so AppendLine adds exactly one line break before the
             // closing rule.
-            sb.AppendLine(log.TrimEnd('\n').TrimEnd('\r'));
+            sb.AppendLine(log.TrimEnd('\r', '\n'));
             sb.AppendLine("==================================================================");
             sb.AppendLine();
 
