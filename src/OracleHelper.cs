@@ -16,18 +16,18 @@ namespace HisSITest
         private static readonly string connectionString = ConfigurationManager.ConnectionStrings["HisSITest"].ConnectionString;
         public static int ExecuteSql(string SQLString, string content)
         {
-            using (OracleConnection orcoconver = new OracleConnection(connectionString))
+            using (OracleConnection connection = new OracleConnection(connectionString))
             {
-                OracleCommand commnad = new OracleCommand(SQLString, orcoconver);
+                OracleCommand command = new OracleCommand(SQLString, connection);
                 // The statement must contain exactly one bind placeholder; with the default
                 // positional binding the name given here is not matched against the statement.
                 OracleParameter parameter = new OracleParameter("@content", OracleDbType.Varchar2);
                 parameter.Value = content;
-                commnad.Parameters.Add(parameter);
+                command.Parameters.Add(parameter);
                 try
                 {
-                    orcoconver.Open();
-                    int rows = commnad.ExecuteNonQuery();
+                    connection.Open();
+                    int rows = command.ExecuteNonQuery();
                     return rows;
                 }
                 catch (OracleException e)
@@ -38,8 +38,8 @@ namespace HisSITest
                 }
                 finally
                 {
-                    commnad.Dispose();
-                    orcoconver.Close();
+                    command.Dispose();
+                    connection.Close();
                 }
             }
         }
@@ -48,9 +48,9 @@ namespace HisSITest
         /// </summary>
         public static string RunBusinessHandle(string InXmll)
         {
-            using (OracleConnection orcoconver = new OracleConnection(connectionString))
+            using (OracleConnection connection = new OracleConnection(connectionString))
             {
-                OracleCommand cmd = new OracleCommand("pkg_ynumip_interface.prc_app_business_handle", orcoconver);
+                OracleCommand cmd = new OracleCommand("pkg_ynumip_interface.prc_app_business_handle", connection);
                 try
                 {
                     cmd.CommandType = CommandType.StoredProcedure;
@@ -63,7 +63,7 @@ namespace HisSITest
 
                     cmd.Parameters.Add(p1);
                     cmd.Parameters.Add(p2);
-                    orcoconver.Open();
+                    connection.Open();
                     cmd.ExecuteNonQuery();
 
                     // Output and input are both capped at 4000 characters; a longer reply from the
@@ -79,7 +79,7 @@ namespace HisSITest
                 finally
                 {
                     cmd.Dispose();
-                    orcoconver.Close();
+                    connection.Close();
                 }
             }
         }
