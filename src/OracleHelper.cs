@@ -27,8 +27,7 @@ namespace HisSITest
                 try
                 {
                     connection.Open();
-                    int rows = command.ExecuteNonQuery();
-                    return rows;
+                    return command.ExecuteNonQuery();
                 }
                 catch (OracleException e)
                 {
