@@ -2,7 +2,6 @@ using Oracle.ManagedDataAccess.Client;
 using System;
 using System.Configuration;
 using System.Data;
-using System.Windows.Forms;
 
 namespace HisSITest
 {
